@@ -27,7 +27,7 @@ namespace Torrimex.Navsuite.SounderCommon.Example
             ping.Range = 200;
             Console.WriteLine($"New range: {ping.Range}");
 
-            SounderPingFrequencysUDP udp = (SounderPingFrequencysUDP)Enum.Parse(typeof(SounderPingFrequencysUDP), ping.Frequency.ToString());
+            SounderPingFrequencysUDP udp = Enum.Parse<SounderPingFrequencysUDP>(ping.Frequency.ToString());
             Console.WriteLine($"Frequency {ping.Frequency} ({(int)ping.Frequency}) is UDP {udp} ({(int)udp})");
 
             NoiseFilterDelegate setNoiseFilter = filter => Console.WriteLine($"Noise filter: {filter}");
